@@ -69,12 +69,12 @@ namespace 遍历文件夹生成Json
                 foreach (FileInfo fileChild in root.GetFiles("*.jar"))
                 {
                     jsonStr += "    {\n";
-                    jsonStr += "      \"name\": \"" + fileChild.ToString() + "\",\n";
-                    jsonStr += "      \"url\": \"" + modsRoot + "mods/" + fileChild.ToString() + "\",\n";
+                    jsonStr += "      \"name\": \"" + fileChild.Name + "\",\n";
+                    jsonStr += "      \"url\": \"" + modsRoot + "mods/" + fileChild.Name + "\",\n";
                     jsonStr += "      \"size\": \"" + fileChild.Length + "\",\n";
                     // The hash is read from the mods folder path rather than from
                     // fileChild.FullName, so it has to point at the same folder that root lists.
-                    jsonStr += "      \"hash\": \"" + GetMd5Hash(root.ToString() + "\\" + fileChild.ToString()) + "\"\n";
+                    jsonStr += "      \"hash\": \"" + GetMd5Hash(root.ToString() + "\\" + fileChild.Name) + "\"\n";
                     jsonStr += "    },\n";
                     //文件列表尾部
                     
@@ -84,10 +84,10 @@ namespace 遍历文件夹生成Json
                 foreach (FileInfo fileChild in root.GetFiles("*.litemod"))
                 {
                     jsonStr += "    {\n";
-                    jsonStr += "      \"name\": \"" + fileChild.ToString() + "\",\n";
-                    jsonStr += "      \"url\": \"" + modsRoot + "mods/" + fileChild.ToString() + "\",\n";
+                    jsonStr += "      \"name\": \"" + fileChild.Name + "\",\n";
+                    jsonStr += "      \"url\": \"" + modsRoot + "mods/" + fileChild.Name + "\",\n";
                     jsonStr += "      \"size\": \"" + fileChild.Length + "\",\n";
-                    jsonStr += "      \"hash\": \"" + GetMd5Hash(root.ToString() + "\\" + fileChild.ToString()) + "\"\n";
+                    jsonStr += "      \"hash\": \"" + GetMd5Hash(root.ToString() + "\\" + fileChild.Name) + "\"\n";
                     jsonStr += "    },\n";
                     //文件列表尾部
                     

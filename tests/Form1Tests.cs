@@ -60,5 +60,45 @@ namespace 遍历文件夹生成Json.Tests
                 "}",
                 Generate("http://localhost/pack", "testpack"));
         }
+
+        [Fact]
+        public void ListsModJarsThenLitemodsByBareName()
+        {
+            Assert.Equal(
+                "{\n" +
+                "  \"name\": \"testpack\",\n" +
+                "  \"updatelist\": \"http://localhost/pack/updatelist.json\",\n" +
+                "  \"servers\": \"http://localhost/pack/servers.dat\",\n" +
+                "  \"game\": [\n" +
+                "    {\n" +
+                "      \"name\": \"testpack.jar\",\n" +
+                "      \"url\": \"http://localhost/pack/testpack.jar\",\n" +
+                "      \"size\": \"3\",\n" +
+                "      \"hash\": \"68995FCBF432492D15484D04A9D2AC40\"\n" +
+                "    },\n" +
+                "    {\n" +
+                "      \"name\": \"testpack.json\",\n" +
+                "      \"url\": \"http://localhost/pack/testpack.json\",\n" +
+                "      \"size\": \"2\",\n" +
+                "      \"hash\": \"99914B932BD37A50B983C5E7C90AE93B\"\n" +
+                "    }\n" +
+                "  ],\n" +
+                "  \"mods\": [\n" +
+                "    {\n" +
+                "      \"name\": \"b.jar\",\n" +
+                "      \"url\": \"http://localhost/pack/mods/b.jar\",\n" +
+                "      \"size\": \"5\",\n" +
+                "      \"hash\": \"0061F29CD04D667115A2CC0A12E9BA93\"\n" +
+                "    },\n" +
+                "    {\n" +
+                "      \"name\": \"a.litemod\",\n" +
+                "      \"url\": \"http://localhost/pack/mods/a.litemod\",\n" +
+                "      \"size\": \"9\",\n" +
+                "      \"hash\": \"E6FB56AB74B4F7CAC94C6EA7B7786CEC\"\n" +
+                "    }\n" +
+                "  ]\n" +
+                "}",
+                Generate("http://localhost/pack/", "testpack", "b.jar", "a.litemod", "c.txt"));
+        }
     }
 }
