@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,6 +10,13 @@ namespace 遍历文件夹生成Json.Tests
     {
         // Form1 reads its input from Application.StartupPath, the folder of the test exe.
         static readonly string dir = AppDomain.CurrentDomain.BaseDirectory;
+
+        // As Main returns, the xunit v3 runner starts a watchdog thread; Mono aborts at exit if
+        // it shuts down while that thread is still setting up its timer, so let it get there.
+        static Form1Tests()
+        {
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Thread.Sleep(500);
+        }
 
         // Lays the pack's .jar and .json and a fresh mods folder beside the exe, presses 开始
         // and returns updatelist.json, checking that the window shows the same text.
