@@ -41,57 +41,40 @@ namespace 遍历文件夹生成Json.Tests
             }
         }
 
+        // What every run with the pack's testpack.jar ("jar") and testpack.json ("{}") and the URL
+        // http://localhost/pack writes before the mods.
+        const string Head =
+            "{\n" +
+            "  \"name\": \"testpack\",\n" +
+            "  \"updatelist\": \"http://localhost/pack/updatelist.json\",\n" +
+            "  \"servers\": \"http://localhost/pack/servers.dat\",\n" +
+            "  \"game\": [\n" +
+            "    {\n" +
+            "      \"name\": \"testpack.jar\",\n" +
+            "      \"url\": \"http://localhost/pack/testpack.jar\",\n" +
+            "      \"size\": \"3\",\n" +
+            "      \"hash\": \"68995FCBF432492D15484D04A9D2AC40\"\n" +
+            "    },\n" +
+            "    {\n" +
+            "      \"name\": \"testpack.json\",\n" +
+            "      \"url\": \"http://localhost/pack/testpack.json\",\n" +
+            "      \"size\": \"2\",\n" +
+            "      \"hash\": \"99914B932BD37A50B983C5E7C90AE93B\"\n" +
+            "    }\n" +
+            "  ],\n" +
+            "  \"mods\": [\n";
+
         [Fact]
         public void WritesPackFilesAndEmptyModsList()
         {
-            Assert.Equal(
-                "{\n" +
-                "  \"name\": \"testpack\",\n" +
-                "  \"updatelist\": \"http://localhost/pack/updatelist.json\",\n" +
-                "  \"servers\": \"http://localhost/pack/servers.dat\",\n" +
-                "  \"game\": [\n" +
-                "    {\n" +
-                "      \"name\": \"testpack.jar\",\n" +
-                "      \"url\": \"http://localhost/pack/testpack.jar\",\n" +
-                "      \"size\": \"3\",\n" +
-                "      \"hash\": \"68995FCBF432492D15484D04A9D2AC40\"\n" +
-                "    },\n" +
-                "    {\n" +
-                "      \"name\": \"testpack.json\",\n" +
-                "      \"url\": \"http://localhost/pack/testpack.json\",\n" +
-                "      \"size\": \"2\",\n" +
-                "      \"hash\": \"99914B932BD37A50B983C5E7C90AE93B\"\n" +
-                "    }\n" +
-                "  ],\n" +
-                "  \"mods\": [\n" +
-                "  ]\n" +
-                "}",
-                Generate("http://localhost/pack", "testpack"));
+            Assert.Equal(Head + "  ]\n}", Generate("http://localhost/pack", "testpack"));
         }
 
         [Fact]
         public void ListsModJarsThenLitemodsByBareName()
         {
             Assert.Equal(
-                "{\n" +
-                "  \"name\": \"testpack\",\n" +
-                "  \"updatelist\": \"http://localhost/pack/updatelist.json\",\n" +
-                "  \"servers\": \"http://localhost/pack/servers.dat\",\n" +
-                "  \"game\": [\n" +
-                "    {\n" +
-                "      \"name\": \"testpack.jar\",\n" +
-                "      \"url\": \"http://localhost/pack/testpack.jar\",\n" +
-                "      \"size\": \"3\",\n" +
-                "      \"hash\": \"68995FCBF432492D15484D04A9D2AC40\"\n" +
-                "    },\n" +
-                "    {\n" +
-                "      \"name\": \"testpack.json\",\n" +
-                "      \"url\": \"http://localhost/pack/testpack.json\",\n" +
-                "      \"size\": \"2\",\n" +
-                "      \"hash\": \"99914B932BD37A50B983C5E7C90AE93B\"\n" +
-                "    }\n" +
-                "  ],\n" +
-                "  \"mods\": [\n" +
+                Head +
                 "    {\n" +
                 "      \"name\": \"b.jar\",\n" +
                 "      \"url\": \"http://localhost/pack/mods/b.jar\",\n" +
