@@ -41,15 +41,15 @@ namespace 遍历文件夹生成Json
                 jsonStr += "  \"game\": [\n";
                 {
                     //加入整合包主包
-                    FileInfo prs = new FileInfo(localPath + "\\" + gameName+ ".jar");
+                    FileInfo gameJar = new FileInfo(localPath + "\\" + gameName+ ".jar");
                     jsonStr += "    {\n";
                     jsonStr += "      \"name\": \"" + gameName + ".jar\",\n";
                     jsonStr += "      \"url\": \"" + modsRoot + gameName + ".jar\",\n";
-                    jsonStr += "      \"size\": \"" + prs.Length + "\",\n";
+                    jsonStr += "      \"size\": \"" + gameJar.Length + "\",\n";
                     // FileInfo.ToString() returns the path it was built from, which is the full
                     // path given above. If the file is missing, Length throws first and the whole
                     // run stops in the catch below.
-                    jsonStr += "      \"hash\": \"" + GetMd5Hash(prs.ToString()) + "\"\n";
+                    jsonStr += "      \"hash\": \"" + GetMd5Hash(gameJar.ToString()) + "\"\n";
                     jsonStr += "    },\n";
                     //加入整合包描述文件
                     FileInfo jsondesc = new FileInfo(localPath + "\\" + gameName+ ".json");
